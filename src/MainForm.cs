@@ -25,7 +25,7 @@ namespace KoshienSetting
         {
             get
             {
-                return Path.Combine(currentDir, KoshienSetting.MainForm.ConfigFileName);
+                return Path.Combine(currentDir, ConfigFileName);
             }
         }
 
